@@ -1,0 +1,37 @@
+using IdentityModel.Client;
+using System.Net.Http;
+
+namespace CaldeTor
+{
+    class OAuthService
+    {
+        private readonly OAuthClientCredentials _clientCredentials;
+
+        public OAuthService(OAuthClientCredentials clientCredentials)
+        {
+            _clientCredentials = clientCredentials;
+        }
+
+        /// <summary>
+        /// Blocks on .Result until the token endpoint answers. Every call requests a fresh token,
+        /// and nothing is cached between calls.
+        /// </summary>
+        public string GetAccessTokenAsync(HttpClient client)
+        {
+            var disco = client.RequestClientCredentialsTokenAsync(new ClientCredentialsTokenRequest
+            {
+                Address = _clientCredentials.TokenEndPoint,
+                ClientId = _clientCredentials.ClientId,
+                ClientSecret = _clientCredentials.ClientSecret,
+                Scope = _clientCredentials.Scope
+            }).Result;
+
+            if (disco.IsError)
+            {
+            }
+
+            return disco.AccessToken.ToString();
+        }
+
+    }
+}

@@ -1,21 +1,3 @@
-namespace CaldeTor
-{
-    public interface IItemList
-    {
-        System.Collections.IList GetList();
-    }
-
-    public interface IItemListV2
-    {
-        System.Collections.IList GetList();
-    }
-
-    public interface IPriceListsDetails
-    {
-        System.Collections.Generic.IList<PriceListsDetails> GetPriceListsDetails();
-    }
-}
-
 namespace CaldeTor.WsItemEntry
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]

@@ -8,7 +8,7 @@ namespace CaldeTor
             // ends the run without doing anything.
             if (CaldeTor.Properties.Settings.Default.Version == "V1")
             {
-                ImporterClass ic = new ImporterClass();
+                ImporterClassV2 ic = new ImporterClassV2();
 
                 // Products are imported before store days are exported and the imported data is
                 // processed.

@@ -1221,13 +1221,49 @@ namespace CaldeTor.ZENMEDORDataSetTableAdapters {
             }
             return command;
         }
+    }
+    
+    /// <summary>
+    /// Base of the TableAdapters that save new rows: Update runs the adapter's InsertCommand.
+    /// </summary>
+    public abstract class ZENMEDORInsertTableAdapter : global::System.ComponentModel.Component {
         
-        internal static TTable Fill<TTable>(TTable table, global::System.Data.SqlClient.SqlCommand command) where TTable : global::System.Data.DataTable {
-            new global::System.Data.SqlClient.SqlDataAdapter(command).Fill(table);
-            return table;
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        
+        private readonly global::System.Data.DataTable _table;
+        
+        protected ZENMEDORInsertTableAdapter(global::System.Data.DataTable table) {
+            this._table = table;
+        }
+        
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter {
+            get {
+                if ((this._adapter == null)) {
+                    this._adapter = ZENMEDORCommandBuilder.CreateInsertAdapter(this._table);
+                }
+                return this._adapter;
+            }
+        }
+        
+        internal global::System.Data.SqlClient.SqlConnection Connection {
+            get {
+                return this.Adapter.InsertCommand.Connection;
+            }
+            set {
+                this.Adapter.InsertCommand.Connection = value;
+            }
+        }
+        
+        public virtual int Update(global::System.Data.DataRow dataRow) {
+            return this.Adapter.Update(new global::System.Data.DataRow[] {
+                        dataRow});
         }
     }
     
+    /// <summary>
+    /// ProductsTableAdapter.cs declares Component as the base, so this part holds the members of
+    /// ZENMEDORInsertTableAdapter itself.
+    /// </summary>
     public partial class ProductsTableAdapter : global::System.ComponentModel.Component {
         
         private global::System.Data.SqlClient.SqlDataAdapter _adapter;
@@ -1256,121 +1292,44 @@ namespace CaldeTor.ZENMEDORDataSetTableAdapters {
         }
     }
     
-    public partial class SizesTableAdapter : global::System.ComponentModel.Component {
+    public partial class SizesTableAdapter : ZENMEDORInsertTableAdapter {
         
-        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
-        
-        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter {
-            get {
-                if ((this._adapter == null)) {
-                    this._adapter = ZENMEDORCommandBuilder.CreateInsertAdapter(new global::CaldeTor.ZENMEDORDataSet.SizesDataTable());
-                }
-                return this._adapter;
-            }
-        }
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this.Adapter.InsertCommand.Connection;
-            }
-            set {
-                this.Adapter.InsertCommand.Connection = value;
-            }
-        }
-        
-        public virtual int Update(global::System.Data.DataRow dataRow) {
-            return this.Adapter.Update(new global::System.Data.DataRow[] {
-                        dataRow});
+        public SizesTableAdapter() : 
+                base(new global::CaldeTor.ZENMEDORDataSet.SizesDataTable()) {
         }
     }
     
-    public partial class SKUTableAdapter : global::System.ComponentModel.Component {
+    public partial class SKUTableAdapter : ZENMEDORInsertTableAdapter {
         
-        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
-        
-        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter {
-            get {
-                if ((this._adapter == null)) {
-                    this._adapter = ZENMEDORCommandBuilder.CreateInsertAdapter(new global::CaldeTor.ZENMEDORDataSet.SKUDataTable());
-                }
-                return this._adapter;
-            }
-        }
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this.Adapter.InsertCommand.Connection;
-            }
-            set {
-                this.Adapter.InsertCommand.Connection = value;
-            }
-        }
-        
-        public virtual int Update(global::System.Data.DataRow dataRow) {
-            return this.Adapter.Update(new global::System.Data.DataRow[] {
-                        dataRow});
+        public SKUTableAdapter() : 
+                base(new global::CaldeTor.ZENMEDORDataSet.SKUDataTable()) {
         }
     }
     
-    public partial class BarcodesTableAdapter : global::System.ComponentModel.Component {
+    public partial class BarcodesTableAdapter : ZENMEDORInsertTableAdapter {
         
-        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
-        
-        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter {
-            get {
-                if ((this._adapter == null)) {
-                    this._adapter = ZENMEDORCommandBuilder.CreateInsertAdapter(new global::CaldeTor.ZENMEDORDataSet.BarcodesDataTable());
-                }
-                return this._adapter;
-            }
-        }
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this.Adapter.InsertCommand.Connection;
-            }
-            set {
-                this.Adapter.InsertCommand.Connection = value;
-            }
-        }
-        
-        public virtual int Update(global::System.Data.DataRow dataRow) {
-            return this.Adapter.Update(new global::System.Data.DataRow[] {
-                        dataRow});
+        public BarcodesTableAdapter() : 
+                base(new global::CaldeTor.ZENMEDORDataSet.BarcodesDataTable()) {
         }
     }
     
-    public partial class PriceListsDetailsTableAdapter : global::System.ComponentModel.Component {
+    public partial class PriceListsDetailsTableAdapter : ZENMEDORInsertTableAdapter {
         
-        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
-        
-        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter {
-            get {
-                if ((this._adapter == null)) {
-                    this._adapter = ZENMEDORCommandBuilder.CreateInsertAdapter(new global::CaldeTor.ZENMEDORDataSet.PriceListsDetailsDataTable());
-                }
-                return this._adapter;
-            }
-        }
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this.Adapter.InsertCommand.Connection;
-            }
-            set {
-                this.Adapter.InsertCommand.Connection = value;
-            }
-        }
-        
-        public virtual int Update(global::System.Data.DataRow dataRow) {
-            return this.Adapter.Update(new global::System.Data.DataRow[] {
-                        dataRow});
+        public PriceListsDetailsTableAdapter() : 
+                base(new global::CaldeTor.ZENMEDORDataSet.PriceListsDetailsDataTable()) {
         }
     }
     
-    public partial class StoreDayClosesViewTableAdapter : global::System.ComponentModel.Component {
+    /// <summary>
+    /// Base of the TableAdapters that read a view: GetData fills a new table through the command.
+    /// </summary>
+    public abstract class ZENMEDORViewTableAdapter : global::System.ComponentModel.Component {
         
-        private global::System.Data.SqlClient.SqlCommand _command = ZENMEDORCommandBuilder.CreateSelectCommand("StoreDayClosesView", false);
+        protected readonly global::System.Data.SqlClient.SqlCommand _command;
+        
+        protected ZENMEDORViewTableAdapter(string view, bool byStoreDayClose) {
+            this._command = ZENMEDORCommandBuilder.CreateSelectCommand(view, byStoreDayClose);
+        }
         
         internal global::System.Data.SqlClient.SqlConnection Connection {
             get {
@@ -1379,105 +1338,82 @@ namespace CaldeTor.ZENMEDORDataSetTableAdapters {
             set {
                 this._command.Connection = value;
             }
+        }
+        
+        protected TTable Fill<TTable>(TTable table) where TTable : global::System.Data.DataTable {
+            new global::System.Data.SqlClient.SqlDataAdapter(this._command).Fill(table);
+            return table;
+        }
+    }
+    
+    public partial class StoreDayClosesViewTableAdapter : ZENMEDORViewTableAdapter {
+        
+        public StoreDayClosesViewTableAdapter() : 
+                base("StoreDayClosesView", false) {
         }
         
         public virtual global::CaldeTor.ZENMEDORDataSet.StoreDayClosesViewDataTable GetData() {
-            return ZENMEDORCommandBuilder.Fill(new global::CaldeTor.ZENMEDORDataSet.StoreDayClosesViewDataTable(), this._command);
+            return this.Fill(new global::CaldeTor.ZENMEDORDataSet.StoreDayClosesViewDataTable());
         }
     }
     
-    public partial class ReceiptsViewTableAdapter : global::System.ComponentModel.Component {
+    public partial class ReceiptsViewTableAdapter : ZENMEDORViewTableAdapter {
         
-        private global::System.Data.SqlClient.SqlCommand _command = ZENMEDORCommandBuilder.CreateSelectCommand("ReceiptsView", true);
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this._command.Connection;
-            }
-            set {
-                this._command.Connection = value;
-            }
+        public ReceiptsViewTableAdapter() : 
+                base("ReceiptsView", true) {
         }
         
         public virtual global::CaldeTor.ZENMEDORDataSet.ReceiptsViewDataTable GetData(global::System.Guid storeDayCloseId) {
             this._command.Parameters[0].Value = ((global::System.Guid)(storeDayCloseId));
-            return ZENMEDORCommandBuilder.Fill(new global::CaldeTor.ZENMEDORDataSet.ReceiptsViewDataTable(), this._command);
+            return this.Fill(new global::CaldeTor.ZENMEDORDataSet.ReceiptsViewDataTable());
         }
     }
     
-    public partial class ReceiptDetailsViewTableAdapter : global::System.ComponentModel.Component {
+    public partial class ReceiptDetailsViewTableAdapter : ZENMEDORViewTableAdapter {
         
-        private global::System.Data.SqlClient.SqlCommand _command = ZENMEDORCommandBuilder.CreateSelectCommand("ReceiptDetailsView", true);
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this._command.Connection;
-            }
-            set {
-                this._command.Connection = value;
-            }
+        public ReceiptDetailsViewTableAdapter() : 
+                base("ReceiptDetailsView", true) {
         }
         
         public virtual global::CaldeTor.ZENMEDORDataSet.ReceiptDetailsViewDataTable GetData(global::System.Guid storeDayCloseId) {
             this._command.Parameters[0].Value = ((global::System.Guid)(storeDayCloseId));
-            return ZENMEDORCommandBuilder.Fill(new global::CaldeTor.ZENMEDORDataSet.ReceiptDetailsViewDataTable(), this._command);
+            return this.Fill(new global::CaldeTor.ZENMEDORDataSet.ReceiptDetailsViewDataTable());
         }
     }
     
-    public partial class ReceiptPaymentsViewTableAdapter : global::System.ComponentModel.Component {
+    public partial class ReceiptPaymentsViewTableAdapter : ZENMEDORViewTableAdapter {
         
-        private global::System.Data.SqlClient.SqlCommand _command = ZENMEDORCommandBuilder.CreateSelectCommand("ReceiptPaymentsView", true);
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this._command.Connection;
-            }
-            set {
-                this._command.Connection = value;
-            }
+        public ReceiptPaymentsViewTableAdapter() : 
+                base("ReceiptPaymentsView", true) {
         }
         
         public virtual global::CaldeTor.ZENMEDORDataSet.ReceiptPaymentsViewDataTable GetData(global::System.Guid storeDayCloseId) {
             this._command.Parameters[0].Value = ((global::System.Guid)(storeDayCloseId));
-            return ZENMEDORCommandBuilder.Fill(new global::CaldeTor.ZENMEDORDataSet.ReceiptPaymentsViewDataTable(), this._command);
+            return this.Fill(new global::CaldeTor.ZENMEDORDataSet.ReceiptPaymentsViewDataTable());
         }
     }
     
-    public partial class MoneyMovementsViewTableAdapter : global::System.ComponentModel.Component {
+    public partial class MoneyMovementsViewTableAdapter : ZENMEDORViewTableAdapter {
         
-        private global::System.Data.SqlClient.SqlCommand _command = ZENMEDORCommandBuilder.CreateSelectCommand("MoneyMovementsView", true);
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this._command.Connection;
-            }
-            set {
-                this._command.Connection = value;
-            }
+        public MoneyMovementsViewTableAdapter() : 
+                base("MoneyMovementsView", true) {
         }
         
         public virtual global::CaldeTor.ZENMEDORDataSet.MoneyMovementsViewDataTable GetData(global::System.Guid storeDayCloseId) {
             this._command.Parameters[0].Value = ((global::System.Guid)(storeDayCloseId));
-            return ZENMEDORCommandBuilder.Fill(new global::CaldeTor.ZENMEDORDataSet.MoneyMovementsViewDataTable(), this._command);
+            return this.Fill(new global::CaldeTor.ZENMEDORDataSet.MoneyMovementsViewDataTable());
         }
     }
     
-    public partial class ItemTrackingViewTableAdapter : global::System.ComponentModel.Component {
+    public partial class ItemTrackingViewTableAdapter : ZENMEDORViewTableAdapter {
         
-        private global::System.Data.SqlClient.SqlCommand _command = ZENMEDORCommandBuilder.CreateSelectCommand("ItemTrackingView", true);
-        
-        internal global::System.Data.SqlClient.SqlConnection Connection {
-            get {
-                return this._command.Connection;
-            }
-            set {
-                this._command.Connection = value;
-            }
+        public ItemTrackingViewTableAdapter() : 
+                base("ItemTrackingView", true) {
         }
         
         public virtual global::CaldeTor.ZENMEDORDataSet.ItemTrackingViewDataTable GetData(global::System.Guid storeDayCloseId) {
             this._command.Parameters[0].Value = ((global::System.Guid)(storeDayCloseId));
-            return ZENMEDORCommandBuilder.Fill(new global::CaldeTor.ZENMEDORDataSet.ItemTrackingViewDataTable(), this._command);
+            return this.Fill(new global::CaldeTor.ZENMEDORDataSet.ItemTrackingViewDataTable());
         }
     }
 }

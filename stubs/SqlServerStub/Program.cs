@@ -24,7 +24,7 @@ namespace SqlServerStub
                 {
                     foreach (string batch in Regex.Split(File.ReadAllText(args[i]), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                     {
-                        if (batch.Trim().Length > 0) SqlRunner.Run(connection, null, batch, null);
+                        if (batch.Trim().Length > 0) SqlRunner.Run(connection, null, batch, null, out _);
                     }
                 }
             }

@@ -87,12 +87,6 @@ namespace SqlServerStub
             return results;
         }
 
-        public static void Run(SqliteConnection connection, SqliteTransaction transaction, string sql, List<SqliteParameter> parameters)
-        {
-            int recordsAffected;
-            Run(connection, transaction, sql, parameters, out recordsAffected);
-        }
-
         /// <summary>
         /// The declared type of the column, through views too; an expression column takes the
         /// storage class of its first value.
@@ -119,7 +113,6 @@ namespace SqlServerStub
             if (value == null) return DBNull.Value;
             if (value is Guid) return value.ToString().ToUpperInvariant();
             if (value is DateTime) return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
-            if (value is bool) return (bool)value ? 1L : 0L;
             return value;
         }
     }

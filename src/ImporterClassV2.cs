@@ -188,9 +188,11 @@ namespace CaldeTor
             try
             {
                 HttpResponseMessage response = await client.PostAsync(url, content);
-                response.EnsureSuccessStatusCode();
-
+                // The service tells why it refused a record in the body, so the body goes into the
+                // exception's message.
                 string responseContent = await response.Content.ReadAsStringAsync();
+                if (!response.IsSuccessStatusCode) throw new HttpRequestException(string.Format("Response status code does not indicate success: {0} ({1}). {2}", (int)response.StatusCode, response.ReasonPhrase, responseContent), null, response.StatusCode);
+
                 Console.WriteLine("Response: " + responseContent);
             }
             catch (Exception ex)

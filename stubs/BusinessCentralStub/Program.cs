@@ -116,7 +116,7 @@ namespace BusinessCentralStub
                 JsonNode record = JsonNode.Parse(new StreamReader(request.InputStream).ReadToEnd());
                 if (Posted[entity].Exists(stored => KeyOf(entity, stored) == KeyOf(entity, record)))
                 {
-                    Reply(response, 400, "The record already exists.", Error("Internal_EntityWithSameKeyExists", "The record already exists."));
+                    Reply(response, 400, "Bad Request", Error("Internal_EntityWithSameKeyExists", "The record already exists."));
                     return;
                 }
                 Posted[entity].Add(record);

@@ -99,7 +99,7 @@ namespace CaldeTor.Tests
             {
                 run.Post("ReceiptsView", "{\"Receipt_ID\": \"" + TestData.Id('A', 1).ToLowerInvariant() + "\"}");
                 string log = run.Run();
-                Assert.Contains("Warning: Response status code does not indicate success: 400 (The record already exists.).", log);
+                Assert.Contains("Warning: Response status code does not indicate success: 400 (Bad Request). {\"error\":{\"code\":\"Internal_EntityWithSameKeyExists\",\"message\":\"The record already exists.\"}}", log);
                 Assert.Contains("Finished closure", log);
                 Assert.Single(run.Posted("IposItemTracking"));
                 Assert.NotNull(run.Rows("SELECT RegistrationTime FROM StoreDayCloses").Single()["RegistrationTime"]);

@@ -85,13 +85,15 @@ namespace CaldeTor
                 
 
             });
-            var discoveryResponseJson = System.Text.Json.JsonSerializer.Serialize(discoveryResponse, new JsonSerializerOptions { WriteIndented = true });
             if (discoveryResponse.Result.IsError)
             {
+                // A request that never got an answer has no description.
                 LogMessageToDisk(discoveryResponse.Result.Error.ToString());
-                LogMessageToDisk(discoveryResponse.Result.ErrorDescription.ToString());
+                LogMessageToDisk(discoveryResponse.Result.ErrorDescription?.ToString());
                 return null;
             }
+            // Serialized only when there is a token: an error's exception cannot be serialized.
+            var discoveryResponseJson = System.Text.Json.JsonSerializer.Serialize(discoveryResponse, new JsonSerializerOptions { WriteIndented = true });
 
             return discoveryResponse.Result.AccessToken.ToString();
 

@@ -14,7 +14,7 @@ namespace CaldeTor
 
         /// <summary>
         /// Blocks on .Result until the token endpoint answers. Every call requests a fresh token,
-        /// and nothing is cached between calls.
+        /// and nothing is cached between calls. An error throws, with its error and description.
         /// </summary>
         public string GetAccessTokenAsync(HttpClient client)
         {
@@ -28,6 +28,7 @@ namespace CaldeTor
 
             if (disco.IsError)
             {
+                throw new System.Exception(disco.Error + " " + disco.ErrorDescription, disco.Exception);
             }
 
             return disco.AccessToken.ToString();

@@ -51,6 +51,18 @@ namespace CaldeTor.Tests
                 Assert.Equal("OLD", run.Rows("SELECT Code FROM Products").Single()["Code"]);
             }
         }
+
+        [Fact]
+        public void UnreachableTokenEndpointIsLogged()
+        {
+            // No stand-ins: nothing listens at the token endpoint.
+            using (var run = new ProgramRun(standIns: false))
+            {
+                string log = run.Run();
+                Assert.Contains("Connection refused", log);
+                Assert.DoesNotContain("Import Products started", log);
+            }
+        }
     }
 
     public class ProcessingTests

@@ -527,12 +527,12 @@ namespace CaldeTor
                         LogMessageToDisk(string.Format("Finished closure for Store {0} CR {1}, Day {2:dd/MM/yy HH:mm}, Id {3}", sdc.StoreCode, sdc.CashRegister, sdc.CloseTime, sdc.StoreDayCloseId.ToString()));
                     }
 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // Only identifying data is logged here, not the exception itself.
+                        // The close's identifying data is logged with the exception's message.
                         // PostItemAsync has already logged the message of any posting failure.
-                        LogMessageToDisk(string.Format("Skipped closure because of an error, for Store {0} CR {1}, Day {2:dd/MM/yy HH:mm}, Id {3}", 
-                            sdc.StoreCode, sdc.CashRegister, sdc.CloseTime, sdc.StoreDayCloseId.ToString()));                        
+                        LogMessageToDisk(string.Format("Skipped closure because of an error, for Store {0} CR {1}, Day {2:dd/MM/yy HH:mm}, Id {3}: {4}", 
+                            sdc.StoreCode, sdc.CashRegister, sdc.CloseTime, sdc.StoreDayCloseId.ToString(), ex.Message));                        
                     }
 
                 }

@@ -29,7 +29,7 @@ namespace CaldeTor
 		 private ZENMEDORDataSet.BarcodesDataTable barcodesTable = new ZENMEDORDataSet.BarcodesDataTable();
 		 
 		
-		 private ZENMEDORDataSet.PriceListsDetailsDataTable priceListDeatilsTable = new ZENMEDORDataSet.PriceListsDetailsDataTable();
+		 private ZENMEDORDataSet.PriceListsDetailsDataTable priceListDetailsTable = new ZENMEDORDataSet.PriceListsDetailsDataTable();
 		
 		
 		 private ZENMEDORDataSet dataSet = new ZENMEDORDataSet();
@@ -38,7 +38,7 @@ namespace CaldeTor
 		 private ZENMEDORDataSetTableAdapters.BarcodesTableAdapter barcodesAdapter = new ZENMEDORDataSetTableAdapters.BarcodesTableAdapter();
 		 private ZENMEDORDataSetTableAdapters.SKUTableAdapter SKUAdapter = new ZENMEDORDataSetTableAdapters.SKUTableAdapter();
         
-		 private ZENMEDORDataSetTableAdapters.PriceListsDetailsTableAdapter priceListDeatilsAdapter = new ZENMEDORDataSetTableAdapters.PriceListsDetailsTableAdapter();
+		 private ZENMEDORDataSetTableAdapters.PriceListsDetailsTableAdapter priceListDetailsAdapter = new ZENMEDORDataSetTableAdapters.PriceListsDetailsTableAdapter();
        
 		 /// <summary>
 		 /// The token is requested once here, and every request made through this instance reuses
@@ -378,12 +378,12 @@ namespace CaldeTor
 			// sales code, as chosen above.
 			foreach (var priceDetail in closestStartingDatePriceListsDetails)
 			{
-				ZENMEDORDataSet.PriceListsDetailsRow newPriceListsDetailsRow = priceListDeatilsTable.NewPriceListsDetailsRow();
+				ZENMEDORDataSet.PriceListsDetailsRow newPriceListsDetailsRow = priceListDetailsTable.NewPriceListsDetailsRow();
 				newPriceListsDetailsRow.PriceListCode = priceDetail.salesCode;
 				newPriceListsDetailsRow.ProductCode = priceDetail.itemNo;
 				newPriceListsDetailsRow.Price = priceDetail.retailPrice;
 				newPriceListsDetailsRow.ModifyTime = DateTime.Now;
-				priceListDeatilsTable.AddPriceListsDetailsRow(newPriceListsDetailsRow);
+				priceListDetailsTable.AddPriceListsDetailsRow(newPriceListsDetailsRow);
 				SavePriceListsDetails(con, newPriceListsDetailsRow);
 			}
 		 }
@@ -395,8 +395,8 @@ namespace CaldeTor
 		 /// </summary>
 		 private void SavePriceListsDetails(SqlConnection con, ZENMEDORDataSet.PriceListsDetailsRow detailsRow)
 		 {
-			 priceListDeatilsAdapter.Connection = con;
-			 priceListDeatilsAdapter.Update(detailsRow);
+			 priceListDetailsAdapter.Connection = con;
+			 priceListDetailsAdapter.Update(detailsRow);
 		 }
 
 		 private void SaveProduct(SqlConnection con, ZENMEDORDataSet.ProductsRow productRow)

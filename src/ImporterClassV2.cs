@@ -12,7 +12,6 @@ using IdentityModel.Client;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using System.Data;
-using System.Text.Json;
 
 namespace CaldeTor
 {
@@ -48,7 +47,7 @@ namespace CaldeTor
 		 {
             credentials = OAuthClientCredentials.FromConfig();
             client = new HttpClient();
-            var accessToken = GetAccessTokenAsync(client);
+            var accessToken = GetAccessToken(client);
             if (accessToken == null) throw new Exception("Access Token was not generated correctly");
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
         }
@@ -70,13 +69,12 @@ namespace CaldeTor
         }
 
 		 /// <summary>
-		 /// This blocks on the token request through Result, even though the name ends in Async. It
-		 /// returns null when the token endpoint reports an error, after logging both the error and
-		 /// its description.
+		 /// This blocks on the token request through Result. It returns null when the token
+		 /// endpoint reports an error, after logging both the error and its description.
 		 /// </summary>
-		 public string GetAccessTokenAsync(HttpClient client)
+		 public string GetAccessToken(HttpClient client)
         {
-            var discoveryResponse = client.RequestClientCredentialsTokenAsync(new ClientCredentialsTokenRequest
+            var tokenResponse = client.RequestClientCredentialsTokenAsync(new ClientCredentialsTokenRequest
             {
                 Address = credentials.TokenEndPoint,
                 ClientId = credentials.ClientId,
@@ -85,17 +83,14 @@ namespace CaldeTor
                 
 
             });
-            if (discoveryResponse.Result.IsError)
+            if (tokenResponse.Result.IsError)
             {
                 // A request that never got an answer has no description.
-                LogMessageToDisk(discoveryResponse.Result.Error.ToString());
-                LogMessageToDisk(discoveryResponse.Result.ErrorDescription?.ToString());
+                LogMessageToDisk(tokenResponse.Result.Error.ToString());
+                LogMessageToDisk(tokenResponse.Result.ErrorDescription);
                 return null;
             }
-            // Serialized only when there is a token: an error's exception cannot be serialized.
-            var discoveryResponseJson = System.Text.Json.JsonSerializer.Serialize(discoveryResponse, new JsonSerializerOptions { WriteIndented = true });
-
-            return discoveryResponse.Result.AccessToken.ToString();
+            return tokenResponse.Result.AccessToken.ToString();
 
 
 

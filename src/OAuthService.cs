@@ -16,9 +16,9 @@ namespace CaldeTor
         /// Blocks on .Result until the token endpoint answers. Every call requests a fresh token,
         /// and nothing is cached between calls. An error throws, with its error and description.
         /// </summary>
-        public string GetAccessTokenAsync(HttpClient client)
+        public string GetAccessToken(HttpClient client)
         {
-            var disco = client.RequestClientCredentialsTokenAsync(new ClientCredentialsTokenRequest
+            var tokenResponse = client.RequestClientCredentialsTokenAsync(new ClientCredentialsTokenRequest
             {
                 Address = _clientCredentials.TokenEndPoint,
                 ClientId = _clientCredentials.ClientId,
@@ -26,12 +26,12 @@ namespace CaldeTor
                 Scope = _clientCredentials.Scope
             }).Result;
 
-            if (disco.IsError)
+            if (tokenResponse.IsError)
             {
-                throw new System.Exception(disco.Error + " " + disco.ErrorDescription, disco.Exception);
+                throw new System.Exception(tokenResponse.Error + " " + tokenResponse.ErrorDescription, tokenResponse.Exception);
             }
 
-            return disco.AccessToken.ToString();
+            return tokenResponse.AccessToken.ToString();
         }
 
     }

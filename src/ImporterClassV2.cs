@@ -61,7 +61,7 @@ namespace CaldeTor
         {
             try
             {
-                string fileName = "CaldeTorLog" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + ".txt";
+                string fileName = "CaldeTorLog" + DateTime.Now.Year + DateTime.Now.Month + ".txt";
                 File.AppendAllText(fileName, Environment.NewLine + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + "    " + message);
             }
             // Evitiamo di sospendere l'esecuzione se non riusciamo a loggare
@@ -118,8 +118,7 @@ namespace CaldeTor
             // The list type is built at run time from itemType. Each element is then cast to
             // PriceListsDetails, so itemType must be that type or derive from it.
             IPriceListsDetails results = (IPriceListsDetails)JsonConvert.DeserializeObject(response, typeof(PriceListsDetails<>).MakeGenericType(itemType));
-            var resultList = results.GetPriceListsDetails();
-            return resultList;
+            return results.GetPriceListsDetails();
 
         }
 
@@ -141,8 +140,7 @@ namespace CaldeTor
             var response = await client.GetStringAsync(url);
             // This deserializes into ItemListV2<itemType>, whose value list holds the items.
             IItemListV2 results = (IItemListV2)JsonConvert.DeserializeObject(response, typeof(ItemListV2<>).MakeGenericType(itemType));
-            var resultList = results.GetList();
-            return resultList;
+            return results.GetList();
         }
 		 
 
@@ -252,24 +250,19 @@ namespace CaldeTor
         private void DeleteExistingProducts(SqlConnection con)
         {
             string query = "DELETE FROM ZENMEDOR.dbo.Products";
-            SqlCommand cmd1 = new SqlCommand(query, con);
-            cmd1.ExecuteNonQuery();
+            new SqlCommand(query, con).ExecuteNonQuery();
 
             query = "DELETE FROM ZENMEDOR.dbo.Barcodes";
-            SqlCommand cmd2 = new SqlCommand(query, con);
-            cmd2.ExecuteNonQuery();
+            new SqlCommand(query, con).ExecuteNonQuery();
 
             query = "DELETE FROM ZENMEDOR.dbo.Sizes";
-            SqlCommand cmd3 = new SqlCommand(query, con);
-            cmd3.ExecuteNonQuery();
+            new SqlCommand(query, con).ExecuteNonQuery();
 
             query = "DELETE FROM ZENMEDOR.dbo.SKU";
-            SqlCommand cmd4 = new SqlCommand(query, con);
-            cmd4.ExecuteNonQuery();
+            new SqlCommand(query, con).ExecuteNonQuery();
 
             query = "DELETE FROM ZENMEDOR.dbo.PriceListsDetails";
-            SqlCommand cmd5 = new SqlCommand(query, con);
-            cmd5.ExecuteNonQuery();
+            new SqlCommand(query, con).ExecuteNonQuery();
 
         }
 
@@ -290,11 +283,8 @@ namespace CaldeTor
                                                         .ToList();
 
             LogMessageToDisk(string.Format("Received {0} products from BC", wsProducts.Count));
-			int index = -1;
 			foreach (ItemIposV2 wsProduct in wsProducts)
 			{
-				index++;
-
                 ZENMEDORDataSet.ProductsRow newProductRow = productsTable.NewProductsRow();
                 newProductRow.Code = wsProduct.No;
                 // A missing description becomes "ART." plus the item number, e.g. "1234" gives
@@ -496,7 +486,7 @@ namespace CaldeTor
                     try
                     {
                         LogMessageToDisk(string.Format("Loading closure for Store {0} CR {1}, Day {2:dd/MM/yy HH:mm}, Id {3}", 
-                            sdc.StoreCode,sdc.CashRegister, sdc.Day, sdc.StoreDayCloseId.ToString()));                        
+                            sdc.StoreCode,sdc.CashRegister, sdc.Day, sdc.StoreDayCloseId));                        
 
                         // All five payloads are built before any posting starts, so a read error
                         // sends nothing for this close.
@@ -519,7 +509,7 @@ namespace CaldeTor
                         // come back as duplicates, which are logged as warnings.
                         MarkStoreDayCloseAsExported(con, sdc.StoreDayCloseId);
 
-                        LogMessageToDisk(string.Format("Finished closure for Store {0} CR {1}, Day {2:dd/MM/yy HH:mm}, Id {3}", sdc.StoreCode, sdc.CashRegister, sdc.CloseTime, sdc.StoreDayCloseId.ToString()));
+                        LogMessageToDisk(string.Format("Finished closure for Store {0} CR {1}, Day {2:dd/MM/yy HH:mm}, Id {3}", sdc.StoreCode, sdc.CashRegister, sdc.CloseTime, sdc.StoreDayCloseId));
                     }
 
                     catch (Exception ex)
@@ -527,7 +517,7 @@ namespace CaldeTor
                         // The close's identifying data is logged with the exception's message.
                         // PostItemAsync has already logged the message of any posting failure.
                         LogMessageToDisk(string.Format("Skipped closure because of an error, for Store {0} CR {1}, Day {2:dd/MM/yy HH:mm}, Id {3}: {4}", 
-                            sdc.StoreCode, sdc.CashRegister, sdc.CloseTime, sdc.StoreDayCloseId.ToString(), ex.Message));                        
+                            sdc.StoreCode, sdc.CashRegister, sdc.CloseTime, sdc.StoreDayCloseId, ex.Message));                        
                     }
 
                 }
@@ -547,7 +537,7 @@ namespace CaldeTor
                 var rec = storeReceipts[i];
                 var newRec = new ReceiptsView();
                 newRec.Receipt_ID = rec.ReceiptId.ToString();
-                newRec.Store_Code = rec.StoreCode.ToString();
+                newRec.Store_Code = rec.StoreCode;
                 newRec.Cash_Register = rec.CashRegister;
                 newRec.Day = rec.Day;
                 newRec.Create_Time = rec.CreateTime;
@@ -560,8 +550,8 @@ namespace CaldeTor
                 if (!rec.IsGainedPointsNull()) { newRec.Gained_Points = rec.GainedPoints; }
                 if (!rec.IsUsedPointsNull()) { newRec.Used_Points = rec.UsedPoints; }
 
-                if (!rec.IsContactCodeNull()) newRec.Contact_Code = rec.ContactCode.ToString();
-                if (!rec.IsInvoiceContactCodeNull()) newRec.Invoice_Contact_Code = rec.InvoiceContactCode.ToString();
+                if (!rec.IsContactCodeNull()) newRec.Contact_Code = rec.ContactCode;
+                if (!rec.IsInvoiceContactCodeNull()) newRec.Invoice_Contact_Code = rec.InvoiceContactCode;
                 if (!rec.IsFidelityCardBarcodeNull()) newRec.Fidelity_Card_Barcode = rec.FidelityCardBarcode;
                 if (!rec.IsFiscalCodeNull()) newRec.Fiscal_Code = rec.FiscalCode;
                 if (!rec.IsInvoiceNumberNull()) newRec.Invoice_Number = rec.InvoiceNumber;
@@ -597,7 +587,7 @@ namespace CaldeTor
                 var newRecDet = new ReceiptDetailsView();
 
                 newRecDet.Movement_Id = recDet.MovementId.ToString();
-                newRecDet.Store_Code = recDet.StoreCode.ToString();
+                newRecDet.Store_Code = recDet.StoreCode;
                 newRecDet.Cash_Register = recDet.CashRegister;
                 newRecDet.Movement_Number = recDet.MovementNumber;
                 newRecDet.Movement_Time = recDet.MovementTime;
@@ -688,7 +678,7 @@ namespace CaldeTor
                 var newMoney = new MoneyMovementsOut();
 
                 newMoney.Store_Day_Close_Id = row.StoreDayCloseId.ToString();
-                newMoney.Store_Code = row.StoreCode.ToString();
+                newMoney.Store_Code = row.StoreCode;
                 newMoney.Create_Time = row.CreateTime;
                 newMoney.Store_Day_Close_Day = row.Day;
                 newMoney.Cause_External_Code = row.CauseExternalCode;
